@@ -84,4 +84,11 @@ namespace TALSADEX.Enterprise.Vx820Lib
         FunctionFail = 10
 
     }
+    public enum ConsentEventType : int
+    {
+        Exception = 0,
+        AspenError = 1,
+        ConsentSuccess = 2,
+        ConsentFailed = 3
+    }
 }

@@ -5,8 +5,6 @@ using System.Security.Cryptography;
 using System.Xml.Serialization;
 using TALSADEX.XDevice;
 using TALSADEX.Vx820.Common;
-using Emv;
-using DPayments;
 
 namespace TALSADEX.Enterprise.Vx820Lib
 {
@@ -84,6 +82,24 @@ namespace TALSADEX.Enterprise.Vx820Lib
             BillIngAdress = new EP_Address();
         }
 
+    }
+
+    public class EP_Address
+    {
+        public string Address1;
+        public string Address2;
+        public string City;
+        public string State;
+        public string ZIP;
+
+        public EP_Address()
+        {
+            Address1 = "";
+            Address2 = "";
+            City = "";
+            State = "";
+            ZIP = "";
+        }
     }
 
     public class EP_LodgingDetail
@@ -624,6 +640,77 @@ namespace TALSADEX.Enterprise.Vx820Lib
         public string ErrMsg
         {
             get { return pErrMsg; }
+        }
+    }
+
+    public class ConsentArgs : System.EventArgs
+    {
+        ConsentEventType pConsEventTyp;
+        bool pAuthSuccess;
+        string pAuthMsg;
+        int pAuthTxID;
+        string pRespMsg;
+        string pErrMsg;
+        int pErrCode;
+        int pConsentID;
+        List<SchedLine> pRecurSched;
+
+        public ConsentArgs(ConsentEventType _ConsEventTyp, bool _AuthSuccess, string _AuthMsg, int _AuthTxID, string _RspMsg, string _ErrMsg,
+            int _ErrCode, int _ConsentID, List<SchedLine> _RecurSched)
+        {
+
+            pConsEventTyp = _ConsEventTyp;
+            pAuthSuccess = _AuthSuccess;
+            pAuthMsg = _AuthMsg;
+            pAuthTxID = _AuthTxID;
+            pRespMsg = _RspMsg;
+            pErrMsg = _ErrMsg;
+            pErrCode = _ErrCode;
+            pConsentID = _ConsentID;
+            pRecurSched = _RecurSched;
+        }
+        private ConsentArgs()
+        { }
+
+
+        public ConsentEventType ConsEventTyp
+        {
+            get { return pConsEventTyp; }
+        }
+
+        public bool AuthSuccess
+        {
+            get { return pAuthSuccess; }
+        }
+        public string AuthMsg
+        {
+            get { return pAuthMsg; }
+        }
+        public int AuthTxID
+        {
+            get { return pAuthTxID; }
+        }
+        public string RespMsg
+        {
+            get { return pRespMsg; }
+        }
+
+        public string ErrMsg
+        {
+            get { return pErrMsg; }
+        }
+        public int ErrCode
+        {
+            get { return pErrCode; }
+        }
+
+        public int ConsentID
+        {
+            get { return pConsentID; }
+        }
+        public List<SchedLine> RecurSched
+        {
+            get { return pRecurSched; }
         }
     }
 
