@@ -669,8 +669,6 @@ namespace TALSADEX.Enterprise.Vx820Lib
             pConsentID = _ConsentID;
             pRecurSched = _RecurSched;
         }
-        private ConsentArgs()
-        { }
 
 
         public ConsentEventType ConsEventTyp
