@@ -138,7 +138,7 @@ namespace TALSADEX.Enterprise.Vx820Lib
                 }
 
                 api_Person BillTo = new api_Person();
-                string CardName = GetATagValue("5F20", ThisTrans.EmvRespC30, true);
+                string CardName = GetATagValue("5F20", ThisTrans.EmvRespC30, true) ?? "";
                 if (CardName.Contains("/"))
                 {
                     string[] CardNameParts = CardName.Split('/');
@@ -441,7 +441,7 @@ namespace TALSADEX.Enterprise.Vx820Lib
                 }
 
                 api_Person BillTo = new api_Person();
-                string CardName = GetATagValue("5F20", ThisTrans.EmvRespC30, true);
+                string CardName = GetATagValue("5F20", ThisTrans.EmvRespC30, true) ?? "";
                 if (CardName.Contains("/"))
                 {
                     string[] CardNameParts = CardName.Split('/');

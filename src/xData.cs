@@ -1008,7 +1008,7 @@ namespace TALSADEX.Enterprise.Vx820Lib
             if (NumberPayments != "")
             {
                 int x2 = GetInt2(NumberPayments);
-                if (x2 < 0)
+                if (x2 < 1)
                 {
                     ErrMsg = "Number of Payments is invalid";
                     return false;

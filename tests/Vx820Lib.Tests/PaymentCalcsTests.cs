@@ -58,6 +58,8 @@ namespace Vx820Lib.Tests
         {
             Assert.False(calcs.CalculateScheduleBasedLastPayment("1000", "100", "", ref pay, ref last, ref err));
             Assert.Equal("Number of Payments is missing", err);
+            Assert.False(calcs.CalculateScheduleBasedLastPayment("1000", "100", "0", ref pay, ref last, ref err));
+            Assert.Equal("Number of Payments is invalid", err);
             Assert.False(calcs.CalculateScheduleBasedLastPayment("1000", "1000", "3", ref pay, ref last, ref err));
             Assert.Equal("LastPayment Amount cannot be greater than the Total Amount", err);
             Assert.False(calcs.CalculateScheduleBasedLastPayment("1000", "100", "1", ref pay, ref last, ref err));
