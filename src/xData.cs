@@ -851,7 +851,7 @@ namespace TALSADEX.Enterprise.Vx820Lib
 
         }
 
-        decimal GetCurrency2(string UserEntered)
+        decimal GetCurrencyValue(string UserEntered)
         {
             UserEntered = UserEntered.TrimStart(new char[] { '$' });
             decimal x;
@@ -862,7 +862,7 @@ namespace TALSADEX.Enterprise.Vx820Lib
             return decimal.Zero;
         }
 
-        string GetCurrency1(string UserEntered)
+        string GetCurrencyText(string UserEntered)
         {
             UserEntered = UserEntered.TrimStart(new char[] { '$' });
             decimal x;
@@ -877,7 +877,7 @@ namespace TALSADEX.Enterprise.Vx820Lib
             return "$0.00";
         }
 
-        string GetInt(string UserEntered)
+        string GetIntText(string UserEntered)
         {
             int x = 0;
             if (int.TryParse(UserEntered, out x))
@@ -888,7 +888,7 @@ namespace TALSADEX.Enterprise.Vx820Lib
             return "0";
         }
 
-        int GetInt2(string UserEntered)
+        int GetIntValue(string UserEntered)
         {
             int x = 0;
             if (int.TryParse(UserEntered, out x))
@@ -907,24 +907,24 @@ namespace TALSADEX.Enterprise.Vx820Lib
             try
             {
                 ErrMsg = "";
-                PaymentAmount = GetCurrency1(PaymentAmount);
-                decimal DecPaymentAmt = GetCurrency2(PaymentAmount);
+                PaymentAmount = GetCurrencyText(PaymentAmount);
+                decimal DecPaymentAmt = GetCurrencyValue(PaymentAmount);
                 if (DecPaymentAmt < decimal.Zero)
                 {
                     ErrMsg = "Payment Amount is invalid";
                     return false;
                 }
 
-                if (GetCurrency2(TotalPayment) > decimal.Zero)
+                if (GetCurrencyValue(TotalPayment) > decimal.Zero)
                 {
-                    if (GetCurrency2(PaymentAmount) >= GetCurrency2(TotalPayment))
+                    if (GetCurrencyValue(PaymentAmount) >= GetCurrencyValue(TotalPayment))
                     {//if the user has made one payment effectively paying the entire amount up front 
 
                         ErrMsg = "Payment Amount cannot be greater than the Total Amount";
                         return false;
                     }
-                    decimal TotalAmt = GetCurrency2(TotalPayment);
-                    decimal CalcPaymentAmt = GetCurrency2(PaymentAmount);
+                    decimal TotalAmt = GetCurrencyValue(TotalPayment);
+                    decimal CalcPaymentAmt = GetCurrencyValue(PaymentAmount);
 
                     int PaymentCount = System.Convert.ToInt32(TotalAmt / CalcPaymentAmt);
                     NumberPayments =PaymentCount.ToString() ;
@@ -950,27 +950,27 @@ namespace TALSADEX.Enterprise.Vx820Lib
         public bool CalculateScheduleBasedNumberPayments(string TotalPayment, string NumberPayments,
             ref string LastPaymentAmount, ref string CalcPaymentAmt, ref string ErrMsg)
         {
-            int x = GetInt2(NumberPayments);
+            int x = GetIntValue(NumberPayments);
             ErrMsg = "";
             if (x < 1)
             {
                 ErrMsg = "Number of Payments is invalid";
                 return false;
             }
-            NumberPayments = GetInt(NumberPayments);
+            NumberPayments = GetIntText(NumberPayments);
 
-            if (GetCurrency2(TotalPayment) < decimal.Zero)
+            if (GetCurrencyValue(TotalPayment) < decimal.Zero)
             {
                 ErrMsg = "Total Amount is invalid";
                 return false;
             }
             try
             {
-                decimal TotalAmt = GetCurrency2(TotalPayment);
-                int NumPayments = GetInt2(NumberPayments);
+                decimal TotalAmt = GetCurrencyValue(TotalPayment);
+                int NumPayments = GetIntValue(NumberPayments);
 
                 decimal CalcPaymentAmt1PreRound = TotalAmt / NumPayments;
-                CalcPaymentAmt1PreRound = GetCurrency2(GetCurrency1(CalcPaymentAmt1PreRound.ToString()));
+                CalcPaymentAmt1PreRound = GetCurrencyValue(GetCurrencyText(CalcPaymentAmt1PreRound.ToString()));
                 decimal CalcNonFinalAmt = CalcPaymentAmt1PreRound * (NumPayments - 1);
                 decimal CalcLastPaymentAmt = TotalAmt - CalcNonFinalAmt;
 
@@ -998,8 +998,8 @@ namespace TALSADEX.Enterprise.Vx820Lib
             ref string CalcPaymentAmt, ref string CalcLastPaymentAmt, ref string ErrMsg)
         {
             ErrMsg = "";
-            LastPayment = GetCurrency1(LastPayment);
-            decimal DecLastPayment = GetCurrency2(LastPayment);
+            LastPayment = GetCurrencyText(LastPayment);
+            decimal DecLastPayment = GetCurrencyValue(LastPayment);
             if (DecLastPayment < decimal.Zero)
             {
                 ErrMsg = "Last Payment Amount is invalid";
@@ -1007,8 +1007,8 @@ namespace TALSADEX.Enterprise.Vx820Lib
             }
             if (NumberPayments != "")
             {
-                int x2 = GetInt2(NumberPayments);
-                if (x2 < 1)
+                int x = GetIntValue(NumberPayments);
+                if (x < 1)
                 {
                     ErrMsg = "Number of Payments is invalid";
                     return false;
@@ -1019,9 +1019,9 @@ namespace TALSADEX.Enterprise.Vx820Lib
                 ErrMsg = "Number of Payments is missing";
                 return false;
             }
-            if (GetCurrency2(TotalPayment) > decimal.Zero)
+            if (GetCurrencyValue(TotalPayment) > decimal.Zero)
             {
-                if (DecLastPayment >= GetCurrency2(TotalPayment))
+                if (DecLastPayment >= GetCurrencyValue(TotalPayment))
                 {
                     ErrMsg = "LastPayment Amount cannot be greater than the Total Amount";
                     return false;
@@ -1029,13 +1029,13 @@ namespace TALSADEX.Enterprise.Vx820Lib
 
                 try
                 {
-                    decimal TotalAmt = GetCurrency2(TotalPayment);
-                    int NumPayments = GetInt2(NumberPayments);
+                    decimal TotalAmt = GetCurrencyValue(TotalPayment);
+                    int NumPayments = GetIntValue(NumberPayments);
 
 
                     decimal CalcNonFinalAmt = TotalAmt - DecLastPayment;
                     decimal CalcPaymentAmt2 = CalcNonFinalAmt / (NumPayments - 1);
-                    CalcPaymentAmt2 = GetCurrency2(GetCurrency1(CalcPaymentAmt2.ToString()));
+                    CalcPaymentAmt2 = GetCurrencyValue(GetCurrencyText(CalcPaymentAmt2.ToString()));
 
                     decimal CalcNonFinalAmt2 = CalcPaymentAmt2 * (NumPayments - 1);
                     decimal CalcLastPaymentAmt2 = TotalAmt - CalcNonFinalAmt2;
